@@ -183,8 +183,9 @@ namespace ContractTray
                 if (!isOk)
                 {
                     // With no contract tables there is nothing to report, so any earlier overdue
-                    // icon is reset; the tooltip text is not reset.
+                    // icon and tooltip text are reset.
                     this.trayIcon.Icon = ContractTray.Properties.Resources.ContractTray_Ok;
+                    this.trayIcon.Text = "Nincs lejárt szerződés határidő";
 
                     CMessageBox.Warning(this, "Az adatbázisban nincsenek szerződés adatokhoz tartozó táblák!");
                 }
