@@ -126,7 +126,7 @@ namespace ContractTray.Tests
         [Fact]
         public void Launchers_AreEnabledForExistingPathsStartTheProgramAndWarnWhenStartFails()
         {
-            string marker = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string marker = Path.Combine(Path.GetDirectoryName(SettingsPath), "catalogs", "started");
             string program = marker + ".sh";
             File.WriteAllText(program, "#!/bin/sh\ntouch " + marker + "\n");
             System.Diagnostics.Process.Start("chmod", "+x " + program).WaitForExit();

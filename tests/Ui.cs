@@ -30,7 +30,8 @@ namespace ContractTray.Tests
         /// </summary>
         static UiTest()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "ContractTrayTests-" + Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(Path.GetDirectoryName(SettingsPath), "catalogs");
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
             Directory.CreateDirectory(folder);
             using (SqliteConnection empty = new SqliteConnection("Data Source=" + Path.Combine(folder, "Empty.db"))) empty.Open();
             using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(folder, "Contracts.db")))

@@ -50,27 +50,12 @@ namespace SqlServerStandIn
             new Thread(this.AcceptLoop) { IsBackground = true }.Start();
         }
 
-        public void Stop()
-        {
-            this.listener.Stop();
-        }
-
         private void AcceptLoop()
         {
-            try
+            while (true)
             {
-                while (true)
-                {
-                    TcpClient client = this.listener.AcceptTcpClient();
-                    new Thread(() => new TdsSession(client, this.folder).Run()) { IsBackground = true }.Start();
-                }
-            }
-            catch (SocketException)
-            {
-                // The listener was stopped.
-            }
-            catch (ObjectDisposedException)
-            {
+                TcpClient client = this.listener.AcceptTcpClient();
+                new Thread(() => new TdsSession(client, this.folder).Run()) { IsBackground = true }.Start();
             }
         }
     }
@@ -115,7 +100,6 @@ namespace SqlServerStandIn
                         case 0x10: this.Login(message); break;
                         case 0x01: this.Batch(message); break;
                         case 0x03: this.Rpc(message); break;
-                        case 0x06: this.Send(Done(0xFD, 0x0020, 0)); break;
                     }
                 }
             }
@@ -288,55 +272,34 @@ namespace SqlServerStandIn
         }
 
         /// <summary>
-        /// Reads one RPC parameter's TYPE_INFO and value; DBNull for a null value.
+        /// Reads one RPC parameter's TYPE_INFO and value (INTN, BITN, DATETIMN or NVARCHAR); DBNull
+        /// for a null value.
         /// </summary>
         private object ReadValue(byte[] message, ref int offset)
         {
             byte type = message[offset++];
-            switch (type)
+            if (type == 0xE7)
             {
-                case 0x26: case 0x68: case 0x6D: case 0x6F:
-                    {
-                        offset++;
-                        int length = message[offset++];
-                        int start = offset;
-                        offset += length;
-                        if (length == 0) return DBNull.Value;
-                        if (type == 0x68) return message[start] != 0;
-                        if (type == 0x6D) return length == 8 ? BitConverter.ToDouble(message, start) : BitConverter.ToSingle(message, start);
-                        if (type == 0x6F) return ToDateTime(message, start, length);
-                        return length == 8 ? BitConverter.ToInt64(message, start) : length == 4 ? BitConverter.ToInt32(message, start) : length == 2 ? BitConverter.ToInt16(message, start) : message[start];
-                    }
-                case 0xE7: case 0xEF: case 0xA7: case 0xAF:
-                    {
-                        offset += 2 + (this.HasCollation ? 5 : 0);
-                        int length = BitConverter.ToUInt16(message, offset);
-                        offset += 2;
-                        if (length == 0xFFFF) return DBNull.Value;
-                        offset += length;
-                        return type >= 0xE7 ? Encoding.Unicode.GetString(message, offset - length, length) : Encoding.Default.GetString(message, offset - length, length);
-                    }
-                case 0x63: case 0x23:
-                    {
-                        offset += 4 + (this.HasCollation ? 5 : 0);
-                        int length = BitConverter.ToInt32(message, offset);
-                        offset += 4;
-                        if (length < 0) return DBNull.Value;
-                        offset += length;
-                        return type == 0x63 ? Encoding.Unicode.GetString(message, offset - length, length) : Encoding.Default.GetString(message, offset - length, length);
-                    }
-                case 0x38: offset += 4; return BitConverter.ToInt32(message, offset - 4);
-                case 0x7F: offset += 8; return BitConverter.ToInt64(message, offset - 8);
-                case 0x32: offset += 1; return message[offset - 1] != 0;
-                case 0x3D: offset += 8; return ToDateTime(message, offset - 8, 8);
-                case 0x3E: offset += 8; return BitConverter.ToDouble(message, offset - 8);
-                default: throw new NotSupportedException("Parameter type 0x" + type.ToString("X2") + " is not supported.");
+                offset += 2 + (this.HasCollation ? 5 : 0);
+                int textLength = BitConverter.ToUInt16(message, offset);
+                offset += 2;
+                if (textLength == 0xFFFF) return DBNull.Value;
+                offset += textLength;
+                return Encoding.Unicode.GetString(message, offset - textLength, textLength);
             }
+            if (type != 0x26 && type != 0x68 && type != 0x6F) throw new NotSupportedException("Parameter type 0x" + type.ToString("X2") + " is not supported.");
+            offset++;
+            int length = message[offset++];
+            int start = offset;
+            offset += length;
+            if (length == 0) return DBNull.Value;
+            if (type == 0x68) return message[start] != 0;
+            if (type == 0x6F) return ToDateTime(message, start);
+            return length == 8 ? BitConverter.ToInt64(message, start) : length == 4 ? BitConverter.ToInt32(message, start) : length == 2 ? BitConverter.ToInt16(message, start) : message[start];
         }
 
-        private static DateTime ToDateTime(byte[] data, int start, int length)
+        private static DateTime ToDateTime(byte[] data, int start)
         {
-            if (length == 4) return SqlEpoch.AddDays(BitConverter.ToUInt16(data, start)).AddMinutes(BitConverter.ToUInt16(data, start + 2));
             return SqlEpoch.AddDays(BitConverter.ToInt32(data, start)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(data, start + 4) * 10 / 3.0));
         }
 
