@@ -167,7 +167,7 @@ namespace ContractTray.Tests
             return texts;
         }
 
-        public static void Pump(int milliseconds)
+        private static void Pump(int milliseconds)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             do

@@ -295,7 +295,7 @@ namespace SqlServerStandIn
             if (length == 0) return DBNull.Value;
             if (type == 0x68) return message[start] != 0;
             if (type == 0x6F) return ToDateTime(message, start);
-            return length == 8 ? BitConverter.ToInt64(message, start) : length == 4 ? BitConverter.ToInt32(message, start) : length == 2 ? BitConverter.ToInt16(message, start) : message[start];
+            return length == 8 ? BitConverter.ToInt64(message, start) : BitConverter.ToInt32(message, start);
         }
 
         private static DateTime ToDateTime(byte[] data, int start)
@@ -381,7 +381,7 @@ namespace SqlServerStandIn
                 else if (type == typeof(DateTime)) tokens.Write(new byte[] { 0x6F, 8 });
                 else if (type == typeof(double) || type == typeof(float) || type == typeof(decimal)) tokens.Write(new byte[] { 0x6D, 8 });
                 else if (type == typeof(long)) tokens.Write(new byte[] { 0x26, 8 });
-                else if (type == typeof(int) || type == typeof(short) || type == typeof(byte)) tokens.Write(new byte[] { 0x26, 4 });
+                else if (type == typeof(int)) tokens.Write(new byte[] { 0x26, 4 });
                 else
                 {
                     types[i] = typeof(string);
@@ -424,7 +424,7 @@ namespace SqlServerStandIn
                 tokens.Int((date.Date - SqlEpoch).Days);
                 tokens.Int((int)Math.Round(date.TimeOfDay.TotalMilliseconds * 3 / 10));
             }
-            else if (type == typeof(int) || type == typeof(short) || type == typeof(byte)) { tokens.Byte(4); tokens.Int(Convert.ToInt32(value)); }
+            else if (type == typeof(int)) { tokens.Byte(4); tokens.Int((int)value); }
             else { tokens.Byte(8); tokens.Write(BitConverter.GetBytes(Convert.ToDouble(value))); }
         }
 

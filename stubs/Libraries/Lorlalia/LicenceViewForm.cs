@@ -7,7 +7,7 @@ namespace LorlaLiaLicence.Licence
     {
         public LicenceViewForm(string path)
         {
-            Button closeButton = new Button { Text = "Bezárás", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
+            Button closeButton = new Button { Text = "Bezárás", Dock = DockStyle.Bottom };
             closeButton.Click += (sender, e) => this.Close();
             this.Controls.Add(new Label { Name = "MessageLabel", Dock = DockStyle.Fill, Text = "Nem található érvényes licenc ebben a mappában: " + path });
             this.Controls.Add(closeButton);
