@@ -71,7 +71,7 @@ namespace ContractTray
             }
             // Appends the catalog name so several windows against different databases can be told
             // apart.
-            Text = Text + " [Adatbázis: " + row.CatalogName + "]";
+            Text = Text + " [Adatbázis: " + (row.IsCatalogNameNull() ? string.Empty : row.CatalogName) + "]";
 
             CheckExpiredContracts();
         }
@@ -96,8 +96,8 @@ namespace ContractTray
             SqlConnectionStringBuilder sqlBuilder = new SqlConnectionStringBuilder();
             SqlConnection sqlCon = new SqlConnection();
             ConnectionConfig con = new ConnectionConfig();
-            con.ServerName = row.ServerName;
-            con.CatalogName = row.CatalogName;
+            if (!row.IsServerNameNull()) con.ServerName = row.ServerName;
+            if (!row.IsCatalogNameNull()) con.CatalogName = row.CatalogName;
             sqlCon = con.GetConnectionString();
             try
             {

@@ -28,6 +28,9 @@ namespace ContractTray
             row.MessageCenterProgramPath = string.Empty;
             row.IsMutexMode = false;
             settingsDataSet.Settings.AddSettingsRow(row);
+            // Clear below leaves the default row without data, so its values are kept for a file
+            // that gives no row.
+            object[] defaults = row.ItemArray;
 
             string strPath = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\Settings.xml";
             try
@@ -43,8 +46,7 @@ namespace ContractTray
                     PluginParam.ReadXml(settingsDataSet, xmlSchema);
                     if (settingsDataSet.Settings.Rows.Count > 0)
                     {
-                        // If the file held no rows, the returned row is the detached default that
-                        // Clear removed from the table.
+                        // If the file held no rows, the defaults are added back below.
                         row = (SettingsDataSet.SettingsRow)settingsDataSet.Settings.Rows[0];
                     }
                 }
@@ -58,6 +60,7 @@ namespace ContractTray
                 }
             }
             catch { }
+            if (row.RowState == DataRowState.Detached) row = (SettingsDataSet.SettingsRow)settingsDataSet.Settings.Rows.Add(defaults);
             return row;
         }
     }

@@ -321,8 +321,9 @@ namespace ContractTray
                     this.trayIcon.Text = "Nincs lejárt szerződés határidő";
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CMessageBox.Warning(this, "Lejárt határidők ellenőrzése sikertelen!", ex.Message);
             }
             finally
             {

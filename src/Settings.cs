@@ -73,8 +73,8 @@ namespace ContractTray
 
             #endregion
 
-            // This opens a database connection with the server and catalog just read. It runs only
-            // when a specific user was saved.
+            // This opens and closes a database connection with the server and catalog just read. It
+            // runs only when a specific user was saved.
             if (row.UserId > 0) this.SelectedUserRadioBtn.Text = GetUserName();
         }
 
@@ -207,10 +207,23 @@ namespace ContractTray
             config.ServerName = serverEdit.Value.ToString();
             config.CatalogName = catalogEdit.Value.ToString();
             myConnection = config.GetConnectionString();
-            myConnection.Open();
+            try
+            {
+                myConnection.Open();
 
-            this.contoUserTableAdapter.Connection = myConnection;
-            this.contoUserTableAdapter.Fill(this.mainFormDataSet.ContoUser, row.UserId);
+                this.contoUserTableAdapter.Connection = myConnection;
+                this.contoUserTableAdapter.Fill(this.mainFormDataSet.ContoUser, row.UserId);
+            }
+            catch
+            {
+                // An unreachable database leaves no user row and so the default caption; the
+                // dialog still opens and the server or catalog can be corrected.
+                this.mainFormDataSet.ContoUser.Clear();
+            }
+            finally
+            {
+                myConnection.Close();
+            }
 
             if (this.mainFormDataSet.ContoUser.Rows.Count > 0)
             {
@@ -232,7 +245,7 @@ namespace ContractTray
                 config.CatalogName = catalogEdit.Value.ToString();
                 // Any failure while building or opening the connection lands in the catch block
                 // and shows the failure message.
-                config.GetConnectionString().Open();
+                using (SqlConnection connection = config.GetConnectionString()) connection.Open();
                 CMessageBox.Warning(this, "Adatbázis azonosítás sikeres!");
             }
             catch
@@ -297,14 +310,15 @@ namespace ContractTray
 
         public string ProgramPath()
         {
-            OpenFileDialog filePath = new OpenFileDialog();
-
-            filePath.Filter = "program files (*.exe)|*.exe";
-            filePath.DefaultExt = "exe";
-
-            if (filePath.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog filePath = new OpenFileDialog())
             {
-                return filePath.FileName;
+                filePath.Filter = "program files (*.exe)|*.exe";
+                filePath.DefaultExt = "exe";
+
+                if (filePath.ShowDialog() == DialogResult.OK)
+                {
+                    return filePath.FileName;
+                }
             }
 
             // When the file dialog is cancelled, this returns an empty string and the caller

@@ -37,6 +37,18 @@ namespace ContractTray.Tests
             Assert.Equal(new[] { "1", "0", "1", "0" }, Counts(list));
         }
 
+        [Theory]
+        [InlineData("Contracts", false)]
+        [InlineData(null, true)]
+        public void List_OpensWhenOnlyTheServerOrOnlyTheCatalogIsSet(string catalog, bool withServer)
+        {
+            WriteSettings(catalog, row => { if (!withServer) row["ServerName"] = DBNull.Value; });
+            ExpiredContractForm list = new ExpiredContractForm(false);
+            Answer(list.Show);
+            Assert.False(list.IsDisposed);
+            Assert.Equal("Lejárt szerződés határidők [Adatbázis: " + catalog + "]", list.Text);
+        }
+
         [Fact]
         public void List_WarnsAndClosesWithoutSettings()
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -38,6 +39,19 @@ namespace ContractTray.Tests
         }
 
         [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void Settings_AreTheDefaultsWhenTheFileHoldsNoRowsOrCannotBeRead(bool unreadable)
+        {
+            new SettingsDataSet().WriteXml(SettingsPath, XmlWriteMode.WriteSchema);
+            if (unreadable) File.WriteAllText(SettingsPath, "<");
+            SettingsDataSet dataSet = new SettingsDataSet();
+            SettingsDataSet.SettingsRow row = LoadSetting.Load(dataSet);
+            Assert.Same(row, dataSet.Settings.Rows[0]);
+            Assert.Equal((".\\sqlexpress", "Lorlalia"), (row.ServerName, row.CatalogName));
+        }
+
+        [Theory]
         [InlineData("Contracts", "Adatbázis azonosítás sikeres!")]
         [InlineData("Missing", "Hibás adatbázis azonosítás!")]
         public void ConnectionTest_TellsWhetherTheCatalogOpens(string catalog, string message)
@@ -68,6 +82,19 @@ namespace ContractTray.Tests
             // Opened again, the saved user's name is the caption.
             Answer(() => new Settings().ShowDialog(), settings => caption = Find<RadioButton>(settings, "SelectedUserRadioBtn").Text + " " + Find<RadioButton>(settings, "SelectedUserRadioBtn").Checked);
             Assert.Equal("Nagy Béla True", caption);
+        }
+
+        [Fact]
+        public void UserChoice_SavedUserOnAnUnreachableCatalogStillOpensTheDialog()
+        {
+            WriteSettings("Missing", row => { row.IsAllUser = false; row.UserId = 1; });
+            string caption = null;
+            Answer(() => new Settings().ShowDialog(), settings =>
+            {
+                caption = Find<RadioButton>(settings, "SelectedUserRadioBtn").Text;
+                settings.Close();
+            });
+            Assert.Equal("Választott felhasználó", caption);
         }
 
         [Fact]

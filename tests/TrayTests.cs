@@ -87,6 +87,15 @@ namespace ContractTray.Tests
             Assert.True(Field<ContextMenu>(form, "trayMenu").MenuItems["startContractProgramMenuItem"].Enabled);
         }
 
+        [Fact]
+        public void OverdueCheck_WarnsWhenAQueryFails()
+        {
+            WriteSettings("Broken");
+            MainForm form = LoadedTray();
+            SetField(form, "isDemo", false);
+            Assert.StartsWith("Lejárt határidők ellenőrzése sikertelen!", Answer(() => Call(form, "CheckExpiredContracts")).Single());
+        }
+
         [Theory]
         [InlineData(true, "Contracts")]
         [InlineData(false, "Empty")]

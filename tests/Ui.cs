@@ -26,7 +26,7 @@ namespace ContractTray.Tests
 
         /// <summary>
         /// Catalog "Contracts" holds the schema and a few rows dated from today, "Empty" holds no
-        /// tables, and "Missing" does not exist.
+        /// tables, "Broken" the contract tables without their columns, and "Missing" does not exist.
         /// </summary>
         static UiTest()
         {
@@ -34,6 +34,11 @@ namespace ContractTray.Tests
             if (Directory.Exists(folder)) Directory.Delete(folder, true);
             Directory.CreateDirectory(folder);
             using (SqliteConnection empty = new SqliteConnection("Data Source=" + Path.Combine(folder, "Empty.db"))) empty.Open();
+            using (SqliteConnection broken = new SqliteConnection("Data Source=" + Path.Combine(folder, "Broken.db")))
+            {
+                broken.Open();
+                new SqliteCommand("CREATE TABLE ContoUser (Id INT); CREATE TABLE Contract (Id INT); CREATE TABLE ContractTodo (Id INT); CREATE TABLE ContractLicensing (Id INT); CREATE TABLE ContractInvoicing (Id INT); CREATE TABLE ContractSetting (Id INT);", broken).ExecuteNonQuery();
+            }
             using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(folder, "Contracts.db")))
             {
                 connection.Open();

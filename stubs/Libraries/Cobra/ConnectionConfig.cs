@@ -16,8 +16,10 @@ namespace Cobra.Base
         public SqlConnection GetConnectionString()
         {
             SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
-            builder.DataSource = this.ServerName;
-            builder.InitialCatalog = this.CatalogName;
+            // A name left unset stays out of the connection string: the local server, or the
+            // login's default catalog.
+            if (this.ServerName != null) builder.DataSource = this.ServerName;
+            if (this.CatalogName != null) builder.InitialCatalog = this.CatalogName;
             builder.UserID = Environment.UserName;
             builder.Password = string.Empty;
             return new SqlConnection(builder.ConnectionString);
