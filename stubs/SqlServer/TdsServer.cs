@@ -73,7 +73,6 @@ namespace SqlServerStandIn
         private readonly Stream stream;
         private readonly string folder;
         private SqliteConnection database;
-        private int tdsMajor = 0x71;
 
         public TdsSession(TcpClient client, string folder)
         {
@@ -81,10 +80,6 @@ namespace SqlServerStandIn
             this.stream = client.GetStream();
             this.folder = folder;
         }
-
-        private bool HasCollation { get { return this.tdsMajor >= 0x71; } }
-
-        private bool IsTds72 { get { return this.tdsMajor >= 0x72; } }
 
         public void Run()
         {
@@ -186,7 +181,6 @@ namespace SqlServerStandIn
 
         private void Login(byte[] login)
         {
-            this.tdsMajor = login[7];
             string catalog = Encoding.Unicode.GetString(login, BitConverter.ToUInt16(login, 68), 2 * BitConverter.ToUInt16(login, 70));
             TokenWriter tokens = new TokenWriter();
             string path = Path.Combine(this.folder, catalog + ".db");
@@ -202,35 +196,22 @@ namespace SqlServerStandIn
 
             tokens.EnvChange(1, catalog, "master");
             tokens.EnvChange(4, PacketSize.ToString(), PacketSize.ToString());
-            if (this.HasCollation)
-            {
-                tokens.Byte(0xE3);
-                tokens.UShort(8);
-                tokens.Byte(7);
-                tokens.Byte(5);
-                tokens.Write(Collation);
-                tokens.Byte(0);
-            }
+            tokens.Byte(0xE3);
+            tokens.UShort(8);
+            tokens.Byte(7);
+            tokens.Byte(5);
+            tokens.Write(Collation);
+            tokens.Byte(0);
             byte[] name = Encoding.Unicode.GetBytes("SQL Server stand-in");
             tokens.Byte(0xAD);
             tokens.UShort(1 + 4 + 1 + name.Length + 4);
             tokens.Byte(1);
-            tokens.Write(this.AckVersion(login));
+            // The client's own TDS version (7.4 for System.Data.SqlClient), big-endian.
+            tokens.Write(new byte[] { login[7], login[6], login[5], login[4] });
             tokens.BVarChar("SQL Server stand-in");
             tokens.Write(new byte[] { 9, 0, 0, 0 });
             tokens.Write(Done(0xFD, 0, 0));
             this.Send(tokens.ToArray());
-        }
-
-        /// <summary>
-        /// The TDS version of LOGINACK, big-endian: 7.0 and 7.1 have their own values, later
-        /// versions answer the client's own.
-        /// </summary>
-        private byte[] AckVersion(byte[] login)
-        {
-            if (this.tdsMajor == 0x70) return new byte[] { 0x07, 0x00, 0x00, 0x00 };
-            if (this.tdsMajor == 0x71) return new byte[] { 0x07, 0x01, 0x00, 0x00 };
-            return new byte[] { login[7], login[6], login[5], login[4] };
         }
 
         #endregion
@@ -264,11 +245,12 @@ namespace SqlServerStandIn
             this.Execute(sql, values.GetRange(Math.Min(2, values.Count), Math.Max(0, values.Count - 2)), true);
         }
 
+        /// <summary>
+        /// Batches and RPCs start with ALL_HEADERS, led by its total length.
+        /// </summary>
         private int SkipAllHeaders(byte[] message)
         {
-            if (message.Length < 4) return 0;
-            int total = BitConverter.ToInt32(message, 0);
-            return this.IsTds72 && total >= 4 && total <= message.Length ? total : 0;
+            return BitConverter.ToInt32(message, 0);
         }
 
         /// <summary>
@@ -280,7 +262,7 @@ namespace SqlServerStandIn
             byte type = message[offset++];
             if (type == 0xE7)
             {
-                offset += 2 + (this.HasCollation ? 5 : 0);
+                offset += 2 + 5;
                 int textLength = BitConverter.ToUInt16(message, offset);
                 offset += 2;
                 if (textLength == 0xFFFF) return DBNull.Value;
@@ -374,7 +356,7 @@ namespace SqlServerStandIn
             tokens.UShort(count);
             for (int i = 0; i < count; i++)
             {
-                if (this.IsTds72) tokens.Int(0); else tokens.UShort(0);
+                tokens.Int(0);
                 tokens.UShort(0x0001);
                 Type type = types[i];
                 if (type == typeof(bool)) tokens.Write(new byte[] { 0x68, 1 });
@@ -387,7 +369,7 @@ namespace SqlServerStandIn
                     types[i] = typeof(string);
                     tokens.Byte(0xE7);
                     tokens.UShort(8000);
-                    if (this.HasCollation) tokens.Write(Collation);
+                    tokens.Write(Collation);
                 }
                 tokens.BVarChar(reader.GetName(i));
             }
@@ -443,7 +425,7 @@ namespace SqlServerStandIn
             error.Write(message);
             error.BVarChar("SqlServerStandIn");
             error.BVarChar(string.Empty);
-            if (this.IsTds72) error.Int(1); else error.UShort(1);
+            error.Int(1);
             byte[] body = error.ToArray();
             tokens.Byte(0xAA);
             tokens.UShort(body.Length);
@@ -457,7 +439,7 @@ namespace SqlServerStandIn
             done.UShort(status);
             done.UShort(0xC1);
             done.Int(rowCount);
-            if (this.IsTds72) done.Int(0);
+            done.Int(0);
             return done.ToArray();
         }
 

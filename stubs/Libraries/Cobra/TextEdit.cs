@@ -10,7 +10,6 @@ namespace Cobra.Custom
         private readonly Button lookupButton = new Button { Dock = DockStyle.Right, Width = 24, Text = "..." };
 
         public event EventHandler EditLookup;
-        public event EventHandler ValueChanged;
 
         public TextEdit()
         {
@@ -18,7 +17,6 @@ namespace Cobra.Custom
             this.Height = 21;
             this.Controls.Add(this.textBox);
             this.Controls.Add(this.lookupButton);
-            this.textBox.TextChanged += (sender, e) => this.ValueChanged?.Invoke(this, e);
             this.lookupButton.Click += (sender, e) => this.EditLookup?.Invoke(this, e);
         }
 
