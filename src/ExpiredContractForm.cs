@@ -176,7 +176,7 @@ namespace ContractTray
                     DeadlineLogoLabel.Image = global::ContractTray.Properties.Resources.ok_contract;
                 }
                 DeadlineNrLabel.Text = mainFormDataSet.Contract.Rows.Count.ToString();
-                Deadlinelabel.Text = iDeadlineDay.ToString()+ "  napon belül lejáró szerődés:";
+                DeadlineLabel.Text = iDeadlineDay.ToString()+ "  napon belül lejáró szerődés:";
                 contractInvoicingTableAdapter.Fill(mainFormDataSet.ContractInvoicing,row.UserId, currentDate);
                 if (mainFormDataSet.ContractInvoicing.Rows.Count > 0)
                 {

@@ -20,7 +20,7 @@ namespace ContractTray.Tests
             ExpiredContractForm list = new ExpiredContractForm(false);
             Assert.Empty(Answer(list.Show));
             Assert.Equal(new[] { "2", "1", "2", "1" }, Counts(list));
-            Assert.Equal("7  napon belül lejáró szerődés:", Find<Label>(list, "Deadlinelabel").Text);
+            Assert.Equal("7  napon belül lejáró szerődés:", Find<Label>(list, "DeadlineLabel").Text);
             Assert.Equal("Lejárt szerződés határidők [Adatbázis: Contracts]", list.Text);
 
             Find<MonthCalendar>(list, "monthCalendar").SetDate(DateTime.Today.AddDays(3));
