@@ -93,12 +93,10 @@ namespace ContractTray
             // Continues if only one of the two names is set, leaving the other to the connection
             // config.
             if (row.IsCatalogNameNull() && row.IsServerNameNull()) return;
-            SqlConnectionStringBuilder sqlBuilder = new SqlConnectionStringBuilder();
-            SqlConnection sqlCon = new SqlConnection();
             ConnectionConfig con = new ConnectionConfig();
             if (!row.IsServerNameNull()) con.ServerName = row.ServerName;
             if (!row.IsCatalogNameNull()) con.CatalogName = row.CatalogName;
-            sqlCon = con.GetConnectionString();
+            SqlConnection sqlCon = con.GetConnectionString();
             try
             {
                 sqlCon.Open();
@@ -119,10 +117,7 @@ namespace ContractTray
                         UserLabel.Text = mainFormDataSet.ContoUser.Rows[0][mainFormDataSet.ContoUser.FullNameColumn].ToString() + " felhasználóhoz tartozó lejárt határidők";
                     }
                 }
-                DateTime dt;
-
-                dt = monthCalendar.SelectionRange.Start;
-                dt = dt.Date;
+                DateTime dt = monthCalendar.SelectionRange.Start.Date;
                 // End of the selected day: 00:00:00 plus 86399 seconds is 23:59:59, so deadlines
                 // falling anywhere on that day count as overdue.
                 DateTime currentDate = dt.AddSeconds(86399);

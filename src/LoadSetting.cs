@@ -16,7 +16,7 @@ namespace ContractTray
         {
             // Defaults added first so a caller always gets a row even if the file cannot be read
             // or is empty.
-            SettingsDataSet.SettingsRow row = settingsDataSet.Settings.NewSettingsRow(); ;
+            SettingsDataSet.SettingsRow row = settingsDataSet.Settings.NewSettingsRow();
 
             row.IsAllUser = true;
             row.UserId = 0;

@@ -21,9 +21,6 @@ namespace ContractTray
         private SettingsDataSet settingsDataSet = new SettingsDataSet();
         private SettingsDataSet.SettingsRow row = null;
 
-        private System.Data.SqlClient.SqlConnectionStringBuilder ConnectionStringBuilder =
-            new System.Data.SqlClient.SqlConnectionStringBuilder();
-
         private LorlaLiaLicence.Licence.LicenceInformation licenceInformation =
             new LorlaLiaLicence.Licence.LicenceInformation();
 
@@ -208,8 +205,8 @@ namespace ContractTray
 
         private void CheckLicence_Click(object sender, EventArgs e)
         {
-            string Path = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
-            var licenceViewForm = new LorlaLiaLicence.Licence.LicenceViewForm(Path);
+            string programFolder = Path.GetDirectoryName(Application.ExecutablePath);
+            var licenceViewForm = new LorlaLiaLicence.Licence.LicenceViewForm(programFolder);
             licenceViewForm.Show();
         }
 
@@ -221,14 +218,14 @@ namespace ContractTray
             this.Close();
         }
         
-        private void StartProgram(string ProgramPath)
+        private void StartProgram(string programPath)
         {
             // Null or empty paths do nothing, so unset settings give no error message.
-            if (string.IsNullOrEmpty(ProgramPath)) return;
+            if (string.IsNullOrEmpty(programPath)) return;
 
             try
             {
-                System.Diagnostics.Process.Start(ProgramPath);
+                System.Diagnostics.Process.Start(programPath);
             }
             catch (Exception ex)
             {
@@ -250,13 +247,12 @@ namespace ContractTray
             isNotNull = checkContractRegistryTables.IsExistContractTables();
             if (!isNotNull) return;
 
-            System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection();
             ConnectionConfig connectionConfig = new ConnectionConfig();
 
             connectionConfig.ServerName = this.row.ServerName;
             connectionConfig.CatalogName = this.row.CatalogName;
 
-            connection = connectionConfig.GetConnectionString();
+            System.Data.SqlClient.SqlConnection connection = connectionConfig.GetConnectionString();
 
             try
             {
@@ -268,44 +264,44 @@ namespace ContractTray
                 this.contractTodoTableAdapter.Connection = connection;
                 this.contractSettingTableAdapter.Connection = connection;
 
-                this.contractTodoTableAdapter.Fill(this.mainFormDataSet.ContractTodo, (int) this.row.UserId, DateTime.Today);
+                this.contractTodoTableAdapter.Fill(this.mainFormDataSet.ContractTodo, this.row.UserId, DateTime.Today);
                 this.contractLicensingTableAdapter.Fill(this.mainFormDataSet.ContractLicensing, this.row.UserId, DateTime.Today);
 
                 this.contractSettingTableAdapter.Fill(this.mainFormDataSet.ContractSetting);
 
                 // Look-ahead for contract expiry when ContractSetting has no rows; only the first
                 // row's DeadlineDay is ever used.
-                int DayLess = 10;
+                int deadlineDay = 10;
 
                 isNotNull = this.mainFormDataSet.ContractSetting.Rows.Count > 0;
                 if (isNotNull)
                 {
-                    DayLess = (int) this.mainFormDataSet.ContractSetting.Rows[0]
+                    deadlineDay = (int) this.mainFormDataSet.ContractSetting.Rows[0]
                         [this.mainFormDataSet.ContractSetting.DeadlineDayColumn];
                 }
 
-                // Only contract expiry uses a future cut-off; with DayLess = 10 and today 1 March,
+                // Only contract expiry uses a future cut-off; with deadlineDay = 10 and today 1 March,
                 // contracts due up to 11 March count. The other three tables are filled with
                 // today's date.
-                var deadLine = DateTime.Today.AddDays(DayLess);
+                var deadLine = DateTime.Today.AddDays(deadlineDay);
 
                 this.contractTableAdapter.Fill(this.mainFormDataSet.Contract, deadLine, this.row.UserId);
 
-                this.contractInvoicingTableAdapter.Fill(this.mainFormDataSet.ContractInvoicing, (int) this.row.UserId,
+                this.contractInvoicingTableAdapter.Fill(this.mainFormDataSet.ContractInvoicing, this.row.UserId,
                     DateTime.Today);
 
-                int CountExpired = this.mainFormDataSet.ContractTodo.Rows.Count +
+                int expiredCount = this.mainFormDataSet.ContractTodo.Rows.Count +
                                    this.mainFormDataSet.ContractLicensing.Rows.Count +
                                    this.mainFormDataSet.Contract.Rows.Count +
                                    this.mainFormDataSet.ContractInvoicing.Rows.Count;
 
-                isNotNull = CountExpired > 0;
+                isNotNull = expiredCount > 0;
                 if (isNotNull)
                 {
                     this.trayIcon.Icon = ContractTray.Properties.Resources.ContractTray_Expired;
 
                     this.trayIcon.BalloonTipTitle = string.Format("Szerződés(ek)hez {0} lejárt határidő tartozik!",
-                        CountExpired.ToString());
+                        expiredCount.ToString());
                     this.trayIcon.BalloonTipText = "Ide kattintva megtekinthető a lejárt határidő(k) fajtája és száma";
                     // The timeout is in milliseconds; Windows may override it with its own minimum
                     // and maximum.
@@ -313,7 +309,7 @@ namespace ContractTray
                     // NotifyIcon.Text is limited to 63 characters on this framework and throws if
                     // longer; the formatted message must stay within that for large counts.
                     this.trayIcon.Text = string.Format("Szerződés(ek)hez {0} lejárt határidő tartozik!",
-                        CountExpired.ToString());
+                        expiredCount.ToString());
                 }
                 else
                 {
@@ -346,26 +342,26 @@ namespace ContractTray
             this.trayMenu.MenuItems["serviceProgramsMenuItem"].MenuItems["dbCreatorMenuItem"].Enabled = false;
             this.trayMenu.MenuItems["serviceProgramsMenuItem"].MenuItems["messageCenterMenuItem"].Enabled = false;
 
-            bool IsNull = string.IsNullOrEmpty(this.row.ContractProgramPath) || !File.Exists(this.row.ContractProgramPath);
-            if (!IsNull)
+            bool isMissing = string.IsNullOrEmpty(this.row.ContractProgramPath) || !File.Exists(this.row.ContractProgramPath);
+            if (!isMissing)
             {
                 this.trayMenu.MenuItems["startContractProgramMenuItem"].Enabled = true;
             }
 
-            IsNull = string.IsNullOrEmpty(this.row.AdminProgramPath) || !File.Exists(this.row.AdminProgramPath);
-            if (!IsNull)
+            isMissing = string.IsNullOrEmpty(this.row.AdminProgramPath) || !File.Exists(this.row.AdminProgramPath);
+            if (!isMissing)
             {
                 this.trayMenu.MenuItems["serviceProgramsMenuItem"].MenuItems["adminMenuItem"].Enabled = true;
             }
 
-            IsNull = string.IsNullOrEmpty(this.row.DbCreatorProgramPath) || !File.Exists(this.row.DbCreatorProgramPath);
-            if (!IsNull)
+            isMissing = string.IsNullOrEmpty(this.row.DbCreatorProgramPath) || !File.Exists(this.row.DbCreatorProgramPath);
+            if (!isMissing)
             {
                 this.trayMenu.MenuItems["serviceProgramsMenuItem"].MenuItems["dbCreatorMenuItem"].Enabled = true;
             }
 
-            IsNull = string.IsNullOrEmpty(this.row.MessageCenterProgramPath) || !File.Exists(this.row.MessageCenterProgramPath);
-            if (!IsNull)
+            isMissing = string.IsNullOrEmpty(this.row.MessageCenterProgramPath) || !File.Exists(this.row.MessageCenterProgramPath);
+            if (!isMissing)
             {
                 this.trayMenu.MenuItems["serviceProgramsMenuItem"].MenuItems["messageCenterMenuItem"].Enabled = true;
             }

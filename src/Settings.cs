@@ -202,11 +202,10 @@ namespace ContractTray
 
         private string GetUserName()
         {
-            SqlConnection myConnection = new SqlConnection();
             ConnectionConfig config = new ConnectionConfig();
             config.ServerName = serverEdit.Value.ToString();
             config.CatalogName = catalogEdit.Value.ToString();
-            myConnection = config.GetConnectionString();
+            SqlConnection myConnection = config.GetConnectionString();
             try
             {
                 myConnection.Open();
